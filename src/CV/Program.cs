@@ -190,6 +190,7 @@ namespace CV
 
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.Skins.SkinManager.EnableFormSkins();
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(data.theme);
 
             try
             {

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace EditorApp.Tests
+{
+    public class DeepLearningTests
+    {
+        [Fact]
+        public void TheServersLinesArriveInTheLog()
+        {
+            string folder = Driver.NewFolder();
+            File.WriteAllText(Path.Combine(folder, "settings.txt"), "deeplearning:yes\n");
+            Directory.CreateDirectory(Path.Combine(folder, "dilekceServer"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dilekceServer", "dilekceServer.exe"), Path.Combine(folder, "dilekceServer", "dilekceServer.exe"));
+            Driver.RunMain(folder, new string[0], form =>
+            {
+                form.Close();
+                return true;
+            });
+            string log = Path.Combine(Path.GetTempPath(), "log.txt");
+            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains("folder: " + folder)); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Contains("folder: " + folder, File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void WriteLogReturnsFalseWhereTheFileCannotBeWritten()
+        {
+            Assert.Equal(false, Driver.Program.GetMethod("WriteLog").Invoke(null, new object[] { Path.Combine("yok", "klasor", "log.txt"), "satır" }));
+        }
+    }
+}
