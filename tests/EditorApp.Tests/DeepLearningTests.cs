@@ -30,7 +30,7 @@ namespace EditorApp.Tests
         [Fact]
         public void WriteLogReturnsFalseWhereTheFileCannotBeWritten()
         {
-            Assert.Equal(false, Driver.Program.GetMethod("WriteLog").Invoke(null, new object[] { Path.Combine("yok", "klasor", "log.txt"), "satır" }));
+            Assert.False((bool)Driver.Program.GetMethod("WriteLog").Invoke(null, new object[] { Path.Combine("yok", "klasor", "log.txt"), "satır" }));
         }
     }
 }
