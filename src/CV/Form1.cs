@@ -21,14 +21,8 @@ namespace CV
             }
             try
             {
-                if (Path.GetExtension(data.fileName).ToLower() == ".rtf")
-                {
-                    richTextBox1.LoadFile(data.fileName, RichTextBoxStreamType.RichText);
-                }
-                else
-                {
-                    richTextBox1.LoadFile(data.fileName, RichTextBoxStreamType.PlainText);
-                }
+                RichTextBoxStreamType type = Path.GetExtension(data.fileName).ToLower() == ".rtf" ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText;
+                richTextBox1.LoadFile(data.fileName, type);
             }
             catch (Exception ex)
             {
