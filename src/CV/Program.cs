@@ -35,9 +35,9 @@ namespace CV
         {
             try
             {
-                // The executable is looked up under the current working directory, not the
-                // application folder. If it is absent, nothing happens and no error is shown.
-                string dir = Directory.GetCurrentDirectory();
+                // The executable is looked up under the application folder. If it is absent,
+                // nothing happens and no error is shown.
+                string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\');
                 ProcessStartInfo start = new ProcessStartInfo();
                 dir += "\\dilekceServer\\dilekceServer.exe";
                 if (File.Exists(dir))
@@ -57,6 +57,10 @@ namespace CV
                         Program.WriteLog("log.txt", line);
                     }
                 }
+            }
+            catch (ThreadAbortException)
+            {
+                // Mono aborts this background thread when the program exits; that is no error.
             }
             catch (Exception ex2)
             {
@@ -101,10 +105,10 @@ namespace CV
             //load from settings file
             try
             {
-                // Relative path, so settings.txt is read from the current working directory. If
-                // the file is missing or unreadable, the outer catch keeps every default above and
-                // the helper service is never started.
-                string[] lines = File.ReadAllLines("settings.txt");
+                // settings.txt is read from the application folder. If the file is missing or
+                // unreadable, the outer catch keeps every default above and the helper service is
+                // never started.
+                string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"));
                 for (int i = 0; i < lines.Length; i++)
                 {
                     // Keys are matched anywhere in the line, not only at its start, and the first
@@ -168,11 +172,11 @@ namespace CV
                         // second editor instance does not start a second server.
                         if (processlist.Length == 0)
                         {
-                            // Runs on a foreground thread because DoWork blocks reading the
-                            // server's output until the stream ends. Being foreground, it can keep
-                            // the process alive after the last form closes while the server still
-                            // runs.
+                            // Runs on a background thread because DoWork blocks reading the
+                            // server's output until the stream ends, so it must not keep the
+                            // process alive after the last form closes.
                             Thread t = new Thread(new ThreadStart(DoWork));
+                            t.IsBackground = true;
                             t.Start();
                         }
                     }
@@ -194,8 +198,9 @@ namespace CV
 
             try
             {
-                // The existence of this file alone decides whether the login screen is shown.
-                string authSQLite="data.sqlite.en";
+                // The existence of this file in the application folder alone decides whether the
+                // login screen is shown.
+                string authSQLite=Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.sqlite.en");
                 if (File.Exists(authSQLite))
                 {
                     data.authentication ="1";
@@ -206,9 +211,16 @@ namespace CV
                     Application.Run(new Form1());
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                Application.Run(new Form1());
+                if (data.authentication == "1")
+                {
+                    MessageBox.Show(ex.Message, "Hata");
+                }
+                else
+                {
+                    Application.Run(new Form1());
+                }
             }
         }
     }

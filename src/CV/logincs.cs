@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using Microsoft.Data.Sqlite;
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace CV
@@ -22,7 +23,7 @@ namespace CV
             try
             {
                 bool found;
-                using (SqliteConnection conn = new SqliteConnection("Data Source=data.sqlite.en;Mode=ReadOnly"))
+                using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.sqlite.en") + ";Mode=ReadOnly"))
                 {
                     conn.Open();
                     SqliteCommand cmd = conn.CreateCommand();

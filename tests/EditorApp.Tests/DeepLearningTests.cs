@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -11,9 +10,7 @@ namespace EditorApp.Tests
         public void TheServersLinesArriveInTheLog()
         {
             string folder = Driver.NewFolder();
-            File.WriteAllText(Path.Combine(folder, "settings.txt"), "deeplearning:yes\n");
-            Directory.CreateDirectory(Path.Combine(folder, "dilekceServer"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dilekceServer", "dilekceServer.exe"), Path.Combine(folder, "dilekceServer", "dilekceServer.exe"));
+            File.WriteAllText(Path.Combine(Driver.AppFolder, "settings.txt"), "deeplearning:yes\n");
             Driver.RunMain(folder, new string[0], form =>
             {
                 form.Close();

@@ -10,11 +10,14 @@ using Xunit;
 
 namespace EditorApp.Tests
 {
-    // Runs Program.Main on its own thread in the given folder and, from its message loops, hands
-    // the newest visible form to each step in turn until that step returns true.
+    // Runs Program.Main on its own thread with the given folder as the working directory and,
+    // from its message loops, hands the newest visible form to each step in turn until that step
+    // returns true. Main reads settings.txt and data.sqlite.en from AppFolder, which is emptied
+    // of them after each run.
     static class Driver
     {
         public static readonly Type Program = typeof(CV.data).Assembly.GetType("CV.Program");
+        public static readonly string AppFolder = AppDomain.CurrentDomain.BaseDirectory;
 
         public static string NewFolder()
         {
@@ -64,7 +67,10 @@ namespace EditorApp.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(30000), "Main did not end; steps done: " + step);
+            bool ended = thread.Join(30000);
+            File.Delete(Path.Combine(AppFolder, "settings.txt"));
+            File.Delete(Path.Combine(AppFolder, "data.sqlite.en"));
+            Assert.True(ended, "Main did not end; steps done: " + step);
             Assert.Null(error);
             Assert.Equal(steps.Length, step);
         }

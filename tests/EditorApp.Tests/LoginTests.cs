@@ -12,18 +12,17 @@ namespace EditorApp.Tests
     {
         static string FolderWithUser()
         {
-            string folder = Driver.NewFolder();
-            using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(folder, "data.sqlite.en")))
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(Driver.AppFolder, "data.sqlite.en")))
             {
                 conn.Open();
                 SqliteCommand cmd = conn.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.sql"));
+                cmd.CommandText = File.ReadAllText(Path.Combine(Driver.AppFolder, "users.sql"));
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "INSERT INTO users (username, password) VALUES ('ayse', 'gizli')";
                 cmd.ExecuteNonQuery();
             }
             SqliteConnection.ClearAllPools();
-            return folder;
+            return Driver.NewFolder();
         }
 
         static Func<Form, bool> LogIn(string user, string password)

@@ -13,7 +13,7 @@ namespace EditorApp.Tests
         public void StartOpensTheFileInTheMainWindowWithTheSettings()
         {
             string folder = Driver.NewFolder();
-            File.WriteAllText(Path.Combine(folder, "settings.txt"), "title:Kira Dilekçesi\ntheme:Office 2019 Colorful\n");
+            File.WriteAllText(Path.Combine(Driver.AppFolder, "settings.txt"), "title:Kira Dilekçesi\ntheme:Office 2019 Colorful\n");
             string file = Path.Combine(folder, "dilekce.txt");
             File.WriteAllText(file, "Sayın Müdürlüğe");
             string caption = null, skin = null, text = null;
