@@ -62,11 +62,9 @@ namespace CV
             {
                 // Mono aborts this background thread when the program exits; that is no error.
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                string ex1 = ex2.ToString();
-                string caption = "Hata";
-                MessageBox.Show(ex1, caption);
+                MessageBox.Show(ex.ToString(), "Hata");
             }
         }
 
