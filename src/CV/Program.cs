@@ -163,7 +163,7 @@ namespace CV
                 {
                     // Exact, case-sensitive match. "Yes" or a trailing space leaves the service
                     // off.
-                    if ((data.isDeepLearning == "yes"))
+                    if (data.isDeepLearning == "yes")
                     {
                         Process[] processlist = Process.GetProcessesByName("dilekceServer");
                         // Skips the launch when a dilekceServer process is already running, so a
