@@ -19,9 +19,9 @@ namespace CV
                 // Opens and closes the file on every call. Any I/O failure is swallowed and
                 // reported only through the false return.
                 FileStream fs = new FileStream(String.Format("{0}\\{1}", System.IO.Path.GetTempPath(), strFileName), FileMode.Append, FileAccess.Write);
-                StreamWriter m_streamWriter = new StreamWriter(fs);
-                m_streamWriter.WriteLine(strMessage);
-                m_streamWriter.Close();
+                StreamWriter streamWriter = new StreamWriter(fs);
+                streamWriter.WriteLine(strMessage);
+                streamWriter.Close();
                 fs.Close();
                 return true;
             }
