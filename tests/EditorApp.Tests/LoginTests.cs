@@ -10,7 +10,7 @@ namespace EditorApp.Tests
 {
     public class LoginTests
     {
-        static string FolderWithUser()
+        static void AddUser()
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(Driver.AppFolder, "data.sqlite.en")))
             {
@@ -22,7 +22,6 @@ namespace EditorApp.Tests
                 cmd.ExecuteNonQuery();
             }
             SqliteConnection.ClearAllPools();
-            return Driver.NewFolder();
         }
 
         static Func<Form, bool> LogIn(string user, string password)
@@ -54,7 +53,8 @@ namespace EditorApp.Tests
         public void TheRightPairOpensTheMainWindow()
         {
             List<string> seen = new List<string>();
-            Driver.RunMain(FolderWithUser(), new string[0], LogIn("ayse", "gizli"), CloseSeen(seen));
+            AddUser();
+            Driver.RunMain(Driver.NewFolder(), new string[0], LogIn("ayse", "gizli"), CloseSeen(seen));
             Assert.Equal(new[] { "Form1:Dilekçe" }, seen);
             Assert.Equal("1", data.authentication);
         }
@@ -63,7 +63,8 @@ namespace EditorApp.Tests
         public void AWrongPasswordOrAnEmptyFieldIsRefusedAndTheLoginScreenStays()
         {
             List<string> seen = new List<string>();
-            Driver.RunMain(FolderWithUser(), new string[0], LogIn("ayse", "yanlis"), CloseSeen(seen), LogIn("ayse", ""), CloseSeen(seen), CloseSeen(seen));
+            AddUser();
+            Driver.RunMain(Driver.NewFolder(), new string[0], LogIn("ayse", "yanlis"), CloseSeen(seen), LogIn("ayse", ""), CloseSeen(seen), CloseSeen(seen));
             Assert.Equal(new[] { "MessageBoxForm:Hata", "MessageBoxForm:Uyarı", "logincs:Giriş" }, seen);
         }
     }
